@@ -62,6 +62,14 @@ namespace TuringMachine
                 }
             }
         }
+        public Tape()
+            : this(string.Empty, 0)
+        {
+        }
+        public Tape(string input)
+            : this(input, 0)
+        {
+        }
         public Tape(string input, ushort position)
         {
             this.TapeInput = input;

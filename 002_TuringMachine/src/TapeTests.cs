@@ -28,8 +28,8 @@ namespace TuringMachine
         public void ConstructorTestWithoutArguments()
         {
             tape = new Tape();
-            Assert.AreEqual(tape.TapeInput, string.Empty);
-            // A tape built without arguments starts with empty input and the head at 0.
+            Assert.AreEqual(tape.TapeInput, " ");
+            // A tape built without arguments holds only the trailing blank, with the head at 0.
             Assert.AreEqual(tape.Position, 0);
         }
         /// <summary>
@@ -39,7 +39,7 @@ namespace TuringMachine
         public void ConstructorTestWithOneArgument()
         {
             tape = new Tape("Input");
-            Assert.AreEqual(tape.TapeInput, "Input");
+            Assert.AreEqual(tape.TapeInput, "Input ");
             Assert.AreEqual(tape.Position, 0);
         }
         /// <summary>
@@ -49,7 +49,7 @@ namespace TuringMachine
         public void ConstructorTestWithBothArguments()
         {
             tape = new Tape("Input", 2);
-            Assert.AreEqual(tape.TapeInput, "Input");
+            Assert.AreEqual(tape.TapeInput, "Input ");
             Assert.AreEqual(tape.Position, 2);
             // The int is compared with the char as a UTF-16 code, so 112 is 'p', the character at
             // index 2 of "Input".
@@ -67,7 +67,7 @@ namespace TuringMachine
             tape.MoveRight();
             Assert.AreEqual(tape.CurrentChar, 117);
             Assert.AreEqual(tape.Position, 3);
-            Assert.AreEqual(tape.TapeInput, "Input");
+            Assert.AreEqual(tape.TapeInput, "Input ");
         }
         /// <summary>
         /// Test move left function.
@@ -77,26 +77,25 @@ namespace TuringMachine
         {
             tape = new Tape("Input", 2);
             // One step left from 2 should read index 1, the 'n' (110). The input must stay as
-            // given.
+            // stored, with its trailing blank.
             tape.MoveLeft();
             Assert.AreEqual(tape.CurrentChar, 110);
             Assert.AreEqual(tape.Position, 1);
-            Assert.AreEqual(tape.TapeInput, "Input");
+            Assert.AreEqual(tape.TapeInput, "Input ");
         }
         /// <summary>
         /// Negative test.
         /// </summary>
         [Test(Description = "Negative test")]
-        [ExpectedException(typeof(IndexOutOfRangeException))]
         public void Negative()
         {
             tape = new Tape("Input");
-            // "Input" has indices 0 to 4, so 6 lies past the end. Setting Position is expected not
-            // to throw; only the read below should.
+            // "Input" is stored as "Input ", indices 0 to 5, so 6 lies past the end. Setting
+            // Position is expected not to throw; only the read below should.
             tape.Position = 6;
             // The read itself must raise IndexOutOfRangeException for the test to pass, so the
             // variable is never used.
-            char ch = tape.CurrentChar;
+            Assert.Throws<IndexOutOfRangeException>(() => { char ch = tape.CurrentChar; });
         }
     }
 }

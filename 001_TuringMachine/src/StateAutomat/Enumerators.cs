@@ -7,7 +7,7 @@ namespace TuringMachine.StateAutomat
     {
         /// <summary>
         /// The parser only ever produces StartState, MiddleState, HaltState, YesState and NoState;
-        /// UnknownState is never assigned, though IsStop still reports it.
+        /// UnknownState is only the type of a State built without arguments, and IsStop reports it.
         /// </summary>
         StartState,
         MiddleState,

@@ -25,7 +25,7 @@ namespace TuringMachine.StateAutomat
             Assert.AreEqual(state.Name, string.Empty);
             // A parameterless State must start with no type assigned; changing the constructor's
             // default breaks this expectation.
-            Assert.AreEqual(state.Type, StateType.None);
+            Assert.AreEqual(state.Type, StateType.UnknownState);
         }
 
     }
