@@ -67,9 +67,20 @@ namespace TuringMachine
         {
             this.tape.Position = index;
         }
+        /// <summary>
+        /// Performs steps from the current state until the machine stops
+        /// </summary>
+        /// <param name="stepsCounter">Increased by one for each step performed</param>
+        /// <param name="stateNames">Gets the name of each state entered, in order</param>
         public void GetStatesList(ref int stepsCounter, ref List<string> stateNames)
         {
-            return;
+            string reason = string.Empty;
+            while (!this.IsStop(ref reason))
+            {
+                this.PerformStep();
+                stepsCounter++;
+                stateNames.Add(this.GetAutomatState());
+            }
         }
         public string GetAutomatState()
         {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using NUnit.Framework;
 
 namespace TuringMachine
@@ -93,6 +94,22 @@ namespace TuringMachine
             Assert.AreEqual("S", this.controller.GetAutomatState());
             Assert.AreEqual(0, this.controller.GetTapeIndex());
             Assert.AreEqual("#0 ", this.controller.GetTapeString());
+        }
+        /// <summary>
+        /// GetStatesList runs from the start state and reports the steps and the states entered.
+        /// </summary>
+        [Test(Description = "Get states list")]
+        public void TestGetStatesList()
+        {
+            this.controller = new Controller();
+            this.controller.Compile(Inverter);
+            this.controller.SetTapeString("#10");
+            int steps = 0;
+            List<string> names = new List<string>();
+            this.controller.GetStatesList(ref steps, ref names);
+            Assert.AreEqual(6, steps);
+            CollectionAssert.AreEqual(new[] { "A", "B", "A", "B", "A", "H" }, names);
+            Assert.AreEqual("#01 ", this.controller.GetTapeString());
         }
         /// <summary>
         /// Of two rules for the same state and symbol the first one is kept.
