@@ -102,6 +102,10 @@ namespace TuringMachine
         public void Compile(string script)
         {
             string[] commandsArray = null;
+            // A new compile replaces the states and rules of the previous one.
+            this.stateAutomat = new Automat();
+            this.transactionTable = new TransactionTable();
+            this.compiler = new Compiler(ref stateAutomat, ref transactionTable);
             // All three separators are listed and empty pieces are removed, so LF, CR and CRLF
             // line endings all yield one command per rule.
             commandsArray = script.Split(new string[] { "\n", "\r", "\r\n" }, StringSplitOptions.RemoveEmptyEntries);

@@ -47,13 +47,13 @@ namespace TuringMachine
         {
             get
             {
-                // Past the end of the string, such as after two MoveRight calls off "1 ", reading
+                // Past the end of the string, such as after Position is set beyond it, reading
                 // throws IndexOutOfRangeException.
                 return this.tapeInput[this.position];
             }
             set
             {
-                // A write beyond the string end is dropped silently; the tape never grows.
+                // A write beyond the string end is dropped silently; only MoveRight grows the tape.
                 if (this.position < this.tapeInput.Length)
                 {
                     char[] temp = this.tapeInput.ToCharArray();
@@ -90,14 +90,18 @@ namespace TuringMachine
             }
         }
         /// <summary>
-        /// The bound is ushort.MaxValue, not the string length, so the head can pass the tape end
-        /// and only fail on the next read.
+        /// The bound is ushort.MaxValue, not the string length: a move past the tape end adds a
+        /// blank cell for the head to stand on.
         /// </summary>
         public void MoveRight()
         {
             if (this.position < ushort.MaxValue)
             {
                 this.position++;
+                if (this.position == this.tapeInput.Length)
+                {
+                    this.tapeInput += " ";
+                }
             }
             else
             {

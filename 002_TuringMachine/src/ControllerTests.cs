@@ -112,12 +112,20 @@ namespace TuringMachine
             Assert.AreEqual("#01 ", this.controller.GetTapeString());
         }
         /// <summary>
-        /// Of two rules for the same state and symbol the first one is kept.
+        /// Of two rules for the same state and symbol the first one is kept; a new compile replaces
+        /// them.
         /// </summary>
         [Test(Description = "First of two rules for the same state and symbol wins")]
         public void TestDuplicateRuleIgnored()
         {
             Assert.AreEqual("Automat entered to Yes state", this.Run("S,1,Y,>\nS,1,N,>", "1"));
+
+            // A second compile on the same controller replaces the earlier rules.
+            this.controller.Compile("S,1,N,>");
+            Assert.AreEqual("S", this.controller.GetAutomatState());
+            this.controller.SetTapeIndex(0);
+            this.controller.PerformStep();
+            Assert.AreEqual("N", this.controller.GetAutomatState());
         }
     }
 }

@@ -68,6 +68,13 @@ namespace TuringMachine
             Assert.AreEqual(tape.CurrentChar, 117);
             Assert.AreEqual(tape.Position, 3);
             Assert.AreEqual(tape.TapeInput, "Input ");
+
+            // Moving past the trailing blank adds a blank cell instead of leaving the tape.
+            tape = new Tape("1");
+            tape.MoveRight();
+            tape.MoveRight();
+            Assert.AreEqual(tape.CurrentChar, ' ');
+            Assert.AreEqual(tape.TapeInput, "1  ");
         }
         /// <summary>
         /// Test move left function.
