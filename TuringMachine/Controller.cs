@@ -101,14 +101,13 @@ namespace TuringMachine
         /// <param name="script">Script represented in string</param>
         public void Compile(string script)
         {
-            string[] commandsArray = null;
             // A new compile replaces the states and rules of the previous one.
             this.stateAutomat = new Automat();
             this.transactionTable = new TransactionTable();
             this.compiler = new Compiler(ref stateAutomat, ref transactionTable);
             // All three separators are listed and empty pieces are removed, so LF, CR and CRLF
             // line endings all yield one command per rule.
-            commandsArray = script.Split(new string[] { "\n", "\r", "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+            string[] commandsArray = script.Split(new string[] { "\n", "\r", "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
             this.compiler.CompileScript(commandsArray);            
         }
 
@@ -140,11 +139,11 @@ namespace TuringMachine
             sb.AppendFormat("Move to state '{0}'.", nextState.Name);
             switch (tapeAction)
             {
-                case '>': // 62
+                case '>':
                     this.tape.MoveRight();
                     sb.Append("Move right on tape");
                     break;
-                case '<': // 60
+                case '<':
                     this.tape.MoveLeft();
                     sb.Append("Move left on tape");
                     break;

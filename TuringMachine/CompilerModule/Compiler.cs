@@ -26,17 +26,13 @@ namespace TuringMachine.CompilerModule
         }
         public void CompileScript(string[] commandsArray)
         {
-            State startState = null;
-            char inputChar;
-            State nextState = null;
-            char currentAction;
             foreach (string commandLine in commandsArray)
             {
                 _parser.Parse(commandLine);
-                startState = _parser.StartState();
-                inputChar = _parser.InputChar();
-                nextState = _parser.NextState();
-                currentAction = _parser.TapeAction();
+                State startState = _parser.StartState();
+                char inputChar = _parser.InputChar();
+                State nextState = _parser.NextState();
+                char currentAction = _parser.TapeAction();
 
                 // Swaps in the stored instance so that table keys and targets point to the same
                 // State objects as the automat.

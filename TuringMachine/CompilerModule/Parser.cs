@@ -38,7 +38,6 @@ namespace TuringMachine.CompilerModule
         /// <param name="command">String for parsing</param>
         public void Parse(string command)
         {
-            string[] commandArray = null;
             this.CurrentCommand = command;
             // Parsing throws on the first line that does not match, so one bad line aborts the
             // whole compile.
@@ -46,7 +45,7 @@ namespace TuringMachine.CompilerModule
             {
                 // The regex is not anchored, so extra text may surround a match and then shift or
                 // pad the comma fields read here.
-                commandArray = this.CurrentCommand.Split(new char[] { ',' });
+                string[] commandArray = this.CurrentCommand.Split(new char[] { ',' });
                 _startStateName = commandArray[0];
                 _inputChar = commandArray[1];
                 _nextStateName = commandArray[2];
@@ -124,8 +123,7 @@ namespace TuringMachine.CompilerModule
             // Rule format: state, input symbol, next state, action, for example "S,1,q1,>". State
             // names are 1 to 4 alphanumeric characters; next states also allow '_'.
             const string pattern = @"[0-9a-zA-Z]{1,4},{1}[0-9a-zA-Z_#]{1},{1}[0-9a-zA-Z_]{1,4},{1}[0-9a-zA-Z_<>]{1}";
-            bool res = Regex.Match(this.CurrentCommand, pattern, RegexOptions.None).Success;
-            return res;
+            return Regex.Match(this.CurrentCommand, pattern, RegexOptions.None).Success;
         }
     }
 }
