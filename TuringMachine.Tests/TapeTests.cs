@@ -51,9 +51,8 @@ namespace TuringMachine
             tape = new Tape("Input", 2);
             Assert.AreEqual(tape.TapeInput, "Input ");
             Assert.AreEqual(tape.Position, 2);
-            // The int is compared with the char as a UTF-16 code, so 112 is 'p', the character at
-            // index 2 of "Input".
-            Assert.AreEqual(tape.CurrentChar, 112);
+            // 'p' is the character at index 2 of "Input".
+            Assert.AreEqual(tape.CurrentChar, 'p');
         }
         /// <summary>
         /// Test move right function.
@@ -62,10 +61,9 @@ namespace TuringMachine
         public void TestMoveRight()
         {
             tape = new Tape("Input", 2);
-            // One step right from 2 should read index 3, the 'u' (117), and leave the input text
-            // unchanged.
+            // One step right from 2 should read index 3, the 'u', and leave the input text unchanged.
             tape.MoveRight();
-            Assert.AreEqual(tape.CurrentChar, 117);
+            Assert.AreEqual(tape.CurrentChar, 'u');
             Assert.AreEqual(tape.Position, 3);
             Assert.AreEqual(tape.TapeInput, "Input ");
 
@@ -83,10 +81,10 @@ namespace TuringMachine
         public void TestMoveLeft()
         {
             tape = new Tape("Input", 2);
-            // One step left from 2 should read index 1, the 'n' (110). The input must stay as
+            // One step left from 2 should read index 1, the 'n'. The input must stay as
             // stored, with its trailing blank.
             tape.MoveLeft();
-            Assert.AreEqual(tape.CurrentChar, 110);
+            Assert.AreEqual(tape.CurrentChar, 'n');
             Assert.AreEqual(tape.Position, 1);
             Assert.AreEqual(tape.TapeInput, "Input ");
         }
